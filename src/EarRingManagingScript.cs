@@ -1,0 +1,141 @@
+using UnityEngine;
+
+/// <summary>
+/// Opens the earring panel, but its buttons swap hair sprites on hair_default.
+/// </summary>
+public class EarRingManagingScript : MonoBehaviour
+{
+
+    public GameObject hairpanel;
+    public GameObject hair_default;
+    /// <summary>
+    /// Needs at least 15 entries, or hairButton15 throws.
+    /// </summary>
+    public Sprite[] hair_sprites;
+    public GameObject eyes_panel;
+    public GameObject locket_panel;
+    /// <summary>
+    /// Every panel field must be assigned, since earring_click deactivates each one without null
+    /// checks.
+    /// </summary>
+    public GameObject earing_panel;
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    /// <summary>
+    /// The other panels are hidden before this one is shown, so only one style panel is visible at
+    /// a time.
+    /// </summary>
+    public void earring_click() //button for earring panel
+    {
+        makeoverSoundScript.o.objectclick();
+        locket_panel.SetActive(false);
+        eyes_panel.SetActive(false);
+        hairpanel.SetActive(false);
+        earing_panel.SetActive(true);
+    }
+
+    /// <summary>
+    /// Each hairButtonN plays the replace sound first, then shows hair_sprites[N-1].
+    /// </summary>
+    public void hairButton1()   //function for hair1
+    {
+        makeoverSoundScript.o.buttonreplace();
+        // The sprite is swapped on the shared hair_default object, so the latest pick from any
+        // panel wins.
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[0];
+    }
+
+
+    public void hairButton2() //function for hair2
+    {
+        makeoverSoundScript.o.buttonreplace();
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[1];
+    }
+
+    public void hairButton3()   //function for hair3
+    {
+        makeoverSoundScript.o.buttonreplace();
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[2];
+    }
+
+    public void hairButton4()   // function for hair 4
+    {
+        makeoverSoundScript.o.buttonreplace();
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[3];
+    }
+
+    public void hairButton5()   //function for hair5
+    {
+        makeoverSoundScript.o.buttonreplace();
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[4];
+    }
+    public void hairButton6()   //function for hair6
+    {
+        makeoverSoundScript.o.buttonreplace();
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[5];
+    }
+    public void hairButton7()   //function for hair7
+    {
+        makeoverSoundScript.o.buttonreplace();
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[6];
+    }
+
+    public void hairButton8()   //function for hair8
+    {
+        makeoverSoundScript.o.buttonreplace();
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[7];
+    }
+
+    public void hairButton9()   //function for hair9
+    {
+        makeoverSoundScript.o.buttonreplace();
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[8];
+    }
+
+    public void hairButton10()  // function for hair 10
+    {
+        makeoverSoundScript.o.buttonreplace();
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[9];
+    }
+
+    public void hairButton11()  // function for hair 11
+    {
+        makeoverSoundScript.o.buttonreplace();
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[10];
+    }
+
+    public void hairButton12()  // function for hair 12
+    {
+        makeoverSoundScript.o.buttonreplace();
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[11];
+    }
+
+    public void hairButton13()  // function for hair 13
+    {
+        makeoverSoundScript.o.buttonreplace();
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[12];
+    }
+
+    public void hairButton14()  // function for hair 14
+    {
+        makeoverSoundScript.o.buttonreplace();
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[13];
+    }
+
+    public void hairButton15()  // function for hair 15
+    {
+        makeoverSoundScript.o.buttonreplace();
+        hair_default.GetComponent<SpriteRenderer>().sprite = hair_sprites[14];
+    }
+}

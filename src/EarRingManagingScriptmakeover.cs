@@ -1,0 +1,102 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Earring panel controller. EyeButtonN sets eye_sprites[N-1] on eye_default, so the array needs at
+/// least ten sprites.
+/// </summary>
+public class EarRingManagingScriptmakeover : MonoBehaviour {
+	
+	public GameObject Earingpanel;
+	public GameObject mainpanel;
+	public GameObject eye_default;
+	public Sprite[] eye_sprites;
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+	
+	/// <summary>
+	/// Opens the main panel, lets EaringpanelAppear hide the other item panels, then shows the
+	/// earring panel itself.
+	/// </summary>
+	public void EyeButton_click()
+	{
+		makeoverSoundScript.o.buttonclick();
+		ManagerScript.o.mainpanelAppear();
+		ManagerScript.o.EaringpanelAppear ();
+		Earingpanel.SetActive(true);
+		
+	}	
+
+
+	/// <summary>
+	/// Every EyeButtonN plays the replace sound before swapping the sprite; indexes 0 to 9 come
+	/// from the method number.
+	/// </summary>
+	public void EyeButton1()
+	{
+		makeoverSoundScript.o.buttonreplace();
+		eye_default.GetComponent<Image>().sprite=eye_sprites[0]; 
+	}
+	
+	public void EyeButton2()
+	{
+		makeoverSoundScript.o.buttonreplace();
+		eye_default.GetComponent<Image>().sprite=eye_sprites[1]; 
+	}
+	
+	public void EyeButton3()
+	{
+		makeoverSoundScript.o.buttonreplace();
+		eye_default.GetComponent<Image>().sprite=eye_sprites[2]; 
+	}
+	
+	public void EyeButton4()
+	{
+		makeoverSoundScript.o.buttonreplace();
+		eye_default.GetComponent<Image>().sprite=eye_sprites[3]; 
+	}
+	
+	public void EyeButton5()
+	{
+		makeoverSoundScript.o.buttonreplace();
+		eye_default.GetComponent<Image>().sprite=eye_sprites[4]; 
+	}
+	
+	public void EyeButton6()
+	{
+		makeoverSoundScript.o.buttonreplace();
+		eye_default.GetComponent<Image>().sprite=eye_sprites[5]; 
+	}
+	
+	public void EyeButton7()
+	{
+		makeoverSoundScript.o.buttonreplace();
+		eye_default.GetComponent<Image>().sprite=eye_sprites[6]; 
+	}
+	
+	public void EyeButton8()
+	{
+		makeoverSoundScript.o.buttonreplace();
+		eye_default.GetComponent<Image>().sprite=eye_sprites[7]; 
+	}
+	
+	public void EyeButton9()
+	{
+		makeoverSoundScript.o.buttonreplace();
+		eye_default.GetComponent<Image>().sprite=eye_sprites[8]; 
+	}
+	
+	public void EyeButton10()
+	{
+		makeoverSoundScript.o.buttonreplace();
+		eye_default.GetComponent<Image>().sprite=eye_sprites[9]; 
+	}
+	
+}
