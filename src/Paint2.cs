@@ -44,9 +44,9 @@ public class Paint2 : MonoBehaviour
 
     Vector2 PositionRatio(Bounds bounds, Vector2 mouse)
     {
-        // Returns the world point unchanged, so FillCircle receives world coordinates and not a
-        // 0..1 ratio.
-        return new Vector2(mouse.x , mouse.y);
+        // Maps the world point to 0..1 inside the bounds, from the bottom-left corner, as FillCircle
+        // expects.
+        return new Vector2((mouse.x - bounds.min.x) / bounds.size.x, (mouse.y - bounds.min.y) / bounds.size.y);
     }
 
     public void DoPainting()

@@ -58,9 +58,8 @@ public class Paintspa : MonoBehaviour
 
     public void DoPainting()
     {
-        // Input.mousePosition goes through CanvasToScreen before the camera conversion, so it is
-        // treated as canvas units.
-        Vector2 mousePos = camera.ScreenToWorldPoint(CanvasToScreen(Input.mousePosition));
+        // The brush's canvas position goes through CanvasToScreen before the camera conversion.
+        Vector2 mousePos = camera.ScreenToWorldPoint(CanvasToScreen(brush.anchoredPosition));
         Texture2D tex = FillCircle(canvas.sprite.texture, PositionRatio(canvas.sprite.bounds, mousePos));
         // Each call makes a new texture and sprite; the earlier ones stay allocated.
         canvas.sprite = Sprite.Create(tex, canvas.sprite.rect, new Vector2(.5f, .5f));
