@@ -57,26 +57,23 @@ namespace UnityEngine
             Input.mouseHeld = held;
         }
 
-        /// <summary>One frame: Awake and Start where due, Update, coroutines, OnGUI, then the end of the frame.</summary>
+        /// <summary>One frame (1/64 s unless given): Awake and Start where due, Update, coroutines, OnGUI, then the end of the frame.</summary>
         public static void Step(float seconds = 1f / 64)
         {
             deltaTime = seconds;
             now += seconds;
             frame++;
             foreach (var b in Behaviours().Where(b => !b.awoken)) b.Awaken();
-            foreach (var b in Behaviours().Where(b => !b.started))
+            foreach (var b in Behaviours().Where(b => !b.started && b.isActiveAndEnabled))
             {
-                if (b.isActiveAndEnabled)
-                {
-                    b.started = true;
-                    b.Call("Start");
-                }
+                b.started = true;
+                b.Call("Start");
             }
             Send("Update");
             foreach (var r in routines.ToList())
             {
                 if (r.owner.gameObject.destroyed) routines.Remove(r);
-                else if (r.body.Current is WaitForSeconds ? now >= r.wakeAt : frame > r.frame) Advance(r);
+                else if (frame > r.frame && now >= r.wakeAt) Advance(r);
             }
             GUILayout.labels.Clear();
             Send("OnGUI");
@@ -104,7 +101,8 @@ namespace UnityEngine
                 return;
             }
             r.frame = frame;
-            r.wakeAt = r.body.Current is WaitForSeconds w ? now + w.seconds : now;
+            // yield return null resumes next frame; WaitForSeconds once that much time has passed.
+            r.wakeAt = now + ((r.body.Current as WaitForSeconds)?.seconds ?? 0);
         }
 
         static List<MonoBehaviour> Behaviours() =>

@@ -24,8 +24,6 @@ namespace UnityEngine
         {
             ((target as GameObject)?.transform ?? (target as Component)?.transform).root.gameObject.kept = true;
         }
-
-        public override string ToString() => name;
     }
 
     public sealed class GameObject : Object
