@@ -27,6 +27,15 @@ public abstract class HostTest
     /// <summary>The names of the one-shot clips that the object's AudioSource played.</summary>
     protected static string[] Played(Component c) => c.GetComponent<AudioSource>().played.Select(p => p.clip.name).ToArray();
 
+    /// <summary>Starts the sound object and checks that its music loops; returns its AudioSource.</summary>
+    protected static AudioSource StartLooping(Component sound)
+    {
+        Engine.Step();
+        var source = sound.GetComponent<AudioSource>();
+        Assert.True(source.loop && source.isPlaying);
+        return source;
+    }
+
     protected static T Field<T>(object o, string name) => (T)o.GetType().GetField(name).GetValue(o);
 
     protected static GameObject Tagged(string tag)

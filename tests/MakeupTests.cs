@@ -197,9 +197,7 @@ public class MakeupTests : HostTest
     {
         var sound = Engine.Make<makeoverSoundScript>();
         sound.awsomesounds = new[] { new AudioClip { name = "great" } };
-        Engine.Step();
-        var source = sound.GetComponent<AudioSource>();
-        Assert.True(source.loop && source.isPlaying);
+        var source = StartLooping(sound);
         sound.buttonclick();
         sound.buttonreplace();
         sound.objectclick();

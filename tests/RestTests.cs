@@ -114,9 +114,7 @@ public class RestTests : HostTest
     public void LevelMusicLoopsAndButtonClickPlays()
     {
         var music = Engine.Make<levelsoundscript>();
-        Engine.Step();
-        var source = music.GetComponent<AudioSource>();
-        Assert.True(source.loop && source.isPlaying);
+        StartLooping(music);
         music.buttonclick();
         Assert.Equal(new[] { "buttonsound" }, Played(music));
     }

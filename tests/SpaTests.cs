@@ -43,9 +43,7 @@ public class SpaTests : HostTest
     public void SpaSoundsLoopTheMusicAndPlayEachClipAtItsVolume()
     {
         var sound = Engine.Make<spasoundscript>();
-        Engine.Step();
-        var source = sound.GetComponent<AudioSource>();
-        Assert.True(source.loop && source.isPlaying);
+        var source = StartLooping(sound);
         sound.buttonclick();
         sound.soapmusic();
         sound.showermusic();

@@ -9,9 +9,7 @@ public class StartTests : HostTest
     public void MenuMusicLoopsAndButtonClickPlaysOnce()
     {
         var music = Engine.Make<MenuSoundSript>();
-        Engine.Step();
-        var source = music.GetComponent<AudioSource>();
-        Assert.True(source.loop && source.isPlaying);
+        StartLooping(music);
         music.buttonclick();
         Assert.Equal(new[] { "buttonsound" }, Played(music));
     }
