@@ -96,22 +96,25 @@ public class MakeupTests : HostTest
         PressItems(gems, 16, gems.diamonsprites, () => gems.diamond_default.GetComponent<SpriteRenderer>().sprite);
     }
 
+    /// <summary>Odd presses close every panel and open this one; even presses close only this one.</summary>
+    static void AssertToggles(Action press, GameObject panel, PanelHandlingScript panels)
+    {
+        OpensOnly(press, panel, panels.Hairpanel, panels.EyelinerOrange_panel);
+        panels.Hairpanel.SetActive(true);
+        press();
+        Assert.False(panel.activeSelf);
+        Assert.True(panels.Hairpanel.activeSelf);
+        press();
+        Assert.True(panel.activeSelf);
+    }
+
     [Fact]
     public void SkinTonesToggleTheirPanelAndFaceButtonsSetTheSkin()
     {
         var panels = Engine.Make<PanelHandlingScript>();
         var skin = Engine.Make<skincolormanaging>();
         Engine.Step();
-        skin.skincolor_panel.SetActive(false);
-        skin.skintones_click();
-        Assert.True(skin.skincolor_panel.activeSelf);
-        Assert.False(panels.facetonepanel.activeSelf);
-        panels.facetonepanel.SetActive(true);
-        skin.skintones_click();
-        Assert.False(skin.skincolor_panel.activeSelf);
-        Assert.True(panels.facetonepanel.activeSelf);
-        skin.skintones_click();
-        Assert.True(skin.skincolor_panel.activeSelf);
+        AssertToggles(skin.skintones_click, skin.skincolor_panel, panels);
         PressItems(skin, 4, skin.skin_sprites, () => skin.skin_default.GetComponent<SpriteRenderer>().sprite);
     }
 
@@ -134,14 +137,7 @@ public class MakeupTests : HostTest
             (lashes.eyelushpanelred, lashes.eyelush_redpanel), (lashes.eyelushpanelpurple, lashes.eyelush_purplepanel),
             (lashes.eyelushpanelgrey, lashes.eyelush_greyepanel), (lashes.eyelushpaneldesigned, lashes.eyelush_designpanel) })
         {
-            panel.SetActive(false);
-            OpensOnly(press, panel, panels.Hairpanel, panels.EyelinerOrange_panel);
-            panels.Hairpanel.SetActive(true);
-            press();
-            Assert.False(panel.activeSelf);
-            Assert.True(panels.Hairpanel.activeSelf);
-            press();
-            Assert.True(panel.activeSelf);
+            AssertToggles(press, panel, panels);
         }
     }
 
