@@ -21,9 +21,14 @@ public class Log : MonoBehaviour
 
     void Awake()
     {
-        // The handler is never removed, so the log keeps growing until it is cleared, which slows
-        // OnGUI.
+        // The handler is removed in OnDestroy; the log keeps growing until it is cleared, which
+        // slows OnGUI.
         Application.logMessageReceived += Application_logMessageReceived;
+    }
+
+    void OnDestroy()
+    {
+        Application.logMessageReceived -= Application_logMessageReceived;
     }
 
     void Application_logMessageReceived(string condition, string stackTrace, LogType type)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -20,6 +21,8 @@ public class Paint : MonoBehaviour
     Texture2D pattern;
 	RectTransform  brush;
 	SpriteRenderer canvas;
+	// The sprites DoPainting made and put on a canvas; the scene's own sprites are never in it.
+	HashSet<Sprite> painted = new HashSet<Sprite>();
 
     /// <summary>
     /// The shared instance is set in Start, so calls made before it runs find it null.
@@ -65,10 +68,13 @@ public class Paint : MonoBehaviour
 		// The screen point has z 0, so this suits an orthographic camera.
 		Vector2 pointer = camera.ScreenToWorldPoint(Paint.CanvasToScreen(brush.anchoredPosition));
 		if (IsOnCanvas (canvas.bounds, pointer)) {
-			// A new texture and sprite are made on every drag event, and the old ones are never
-			// destroyed.
+			// A new texture and sprite are made on every drag event; the ones an earlier event made
+			// are destroyed.
+			Sprite old = canvas.sprite;
 			Texture2D withCircles = FillCircle (canvas.sprite.texture, PositionRatio (canvas.bounds, pointer));
 			this.canvas.sprite = Sprite.Create (withCircles, canvas.sprite.rect, new Vector2 (0.5f,0.5f));
+			painted.Add (canvas.sprite);
+			if (painted.Remove (old)) { Destroy (old.texture); Destroy (old); }
 		}
 	}
 

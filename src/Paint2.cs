@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -16,6 +17,8 @@ public class Paint2 : MonoBehaviour
     private float brushSize;
     private Texture2D pattern;
     private Image canvas;
+    // The sprites DoPainting made and put on a canvas; the scene's own sprites are never in it.
+    private HashSet<Sprite> painted = new HashSet<Sprite>();
     public  static float Point;
     public static Paint2 o;
 
@@ -53,9 +56,12 @@ public class Paint2 : MonoBehaviour
     {
         // Needs a Camera tagged MainCamera; SetCanvas must run first or canvas is null.
         Vector2 mousePos = camera.ScreenToWorldPoint(Input.mousePosition);
+        Sprite old = canvas.sprite;
         Texture2D tex = FillCircle(canvas.sprite.texture, PositionRatio(canvas.sprite.bounds, mousePos));
-        // A new texture and sprite are created per call and the old ones are never destroyed.
+        // A new texture and sprite are created per call; the ones an earlier call made are destroyed.
         canvas.sprite = Sprite.Create(tex, canvas.sprite.rect, new Vector2(.5f, .5f));
+        painted.Add(canvas.sprite);
+        if (painted.Remove(old)) { Destroy(old.texture); Destroy(old); }
     }
 
     public Texture2D FillCircle(Texture2D copiedTexture2D, Vector2 positionRatio)

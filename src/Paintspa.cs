@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -17,6 +18,8 @@ public class Paintspa : MonoBehaviour
     public Texture2D pattern;
     private RectTransform brush;
     public Image canvas;
+    // The sprites DoPainting made and put on a canvas; the scene's own sprites are never in it.
+    HashSet<Sprite> painted = new HashSet<Sprite>();
 
 
 
@@ -60,9 +63,12 @@ public class Paintspa : MonoBehaviour
     {
         // The brush's canvas position goes through CanvasToScreen before the camera conversion.
         Vector2 mousePos = camera.ScreenToWorldPoint(CanvasToScreen(brush.anchoredPosition));
+        Sprite old = canvas.sprite;
         Texture2D tex = FillCircle(canvas.sprite.texture, PositionRatio(canvas.sprite.bounds, mousePos));
-        // Each call makes a new texture and sprite; the earlier ones stay allocated.
+        // Each call makes a new texture and sprite; the ones an earlier call made are destroyed.
         canvas.sprite = Sprite.Create(tex, canvas.sprite.rect, new Vector2(.5f, .5f));
+        painted.Add(canvas.sprite);
+        if (painted.Remove(old)) { Destroy(old.texture); Destroy(old); }
     }
 
     public Texture2D FillCircle(Texture2D copiedTexture2D, Vector2 positionRatio)

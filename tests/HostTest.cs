@@ -71,6 +71,14 @@ public abstract class HostTest
         Assert.NotEqual(Red, t.GetPixel(63, 63));
     }
 
+    /// <summary>A later stroke destroyed the sprite and texture that the first stroke made, and left
+    /// the scene's own sprite alone.</summary>
+    protected static void AssertFirstStrokeReleased(Sprite own, Sprite first)
+    {
+        Assert.True(first.texture == null && first == null);
+        Assert.False(own.texture == null || own == null);
+    }
+
     /// <summary>Puts the tool in a slot of a panel under the root canvas, at the world origin.</summary>
     protected static void InSlot(Component tool)
     {

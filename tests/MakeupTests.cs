@@ -160,13 +160,15 @@ public class MakeupTests : HostTest
         Engine.Make<Paint>();
         var brush = Engine.Make<Brushmakeover>();
         brush.pattern = Pattern();
-        brush.canvas.sprite = Engine.BlankSprite("face", 64, 64);
+        var own = brush.canvas.sprite = Engine.BlankSprite("face", 64, 64);
         DragFromSlot(brush);
         AssertPaintedAtCentre(brush.canvas.sprite);
+        var first = brush.canvas.sprite;
         Engine.Pointer(300, 500);
         brush.UI_Down();
         brush.UI_Drag();
         Assert.Equal(Vector3.zero, brush.transform.position);
+        AssertFirstStrokeReleased(own, first);
         Assert.Contains(sound.GetComponent<AudioSource>().played, p => p.clip.name.StartsWith("awsomesounds") && p.volume == .5f);
     }
 

@@ -61,8 +61,12 @@ public class SpaTests : HostTest
         var canvas = Canvas();
         Paint2.o.SetCanvas(25, Pattern(), canvas);
         Engine.Pointer(400, 640);
+        var own = canvas.sprite;
+        Paint2.o.DoPainting();
+        var first = canvas.sprite;
         Paint2.o.DoPainting();
         AssertPaintedAtCentre(canvas.sprite);
+        AssertFirstStrokeReleased(own, first);
     }
 
     [Fact]
@@ -138,8 +142,12 @@ public class SpaTests : HostTest
         var canvas = Canvas();
         painter.SetCanvas(25, Pattern(), canvas, new GameObject("brush").GetComponent<RectTransform>());
         Engine.Pointer(800, 1280);
+        var own = canvas.sprite;
+        painter.DoPainting();
+        var first = canvas.sprite;
         painter.DoPainting();
         AssertPaintedAtCentre(canvas.sprite);
+        AssertFirstStrokeReleased(own, first);
     }
 
     [Fact]

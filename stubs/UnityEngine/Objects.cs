@@ -9,15 +9,23 @@ using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
+#pragma warning disable CS0660, CS0661
     public class Object
     {
+        internal bool destroyed;
         public virtual string name { get; set; }
 
-        /// <summary>Removes a GameObject from the world at once; null does nothing.</summary>
+        /// <summary>Removes a GameObject from the world at once, or marks any other object destroyed; null does nothing.</summary>
         public static void Destroy(Object obj)
         {
-            (obj as GameObject)?.Destroy();
+            if (obj is GameObject g) g.Destroy();
+            else if (obj is not null) obj.destroyed = true;
         }
+
+        /// <summary>As in Unity, a destroyed object compares equal to null.</summary>
+        public static bool operator ==(Object a, Object b) => a is null || a.destroyed ? b is null || b.destroyed : ReferenceEquals(a, b);
+
+        public static bool operator !=(Object a, Object b) => !(a == b);
 
         /// <summary>Keeps the object's whole hierarchy through scene loads.</summary>
         public static void DontDestroyOnLoad(Object target)
@@ -30,7 +38,7 @@ namespace UnityEngine
     {
         internal static readonly List<GameObject> all = new List<GameObject>();
         internal readonly List<Component> components = new List<Component>();
-        internal bool kept, destroyed;
+        internal bool kept;
         public string tag = "Untagged";
         public bool activeSelf { get; private set; } = true;
         public Transform transform { get; }
@@ -72,8 +80,10 @@ namespace UnityEngine
             foreach (var b in components.OfType<MonoBehaviour>().ToList()) b.Call(methodName, value);
         }
 
+        /// <summary>Calls OnDestroy on the behaviours that woke, then takes the object out of the world.</summary>
         internal void Destroy()
         {
+            foreach (var b in components.OfType<MonoBehaviour>().Where(b => b.awoken)) b.Call("OnDestroy");
             destroyed = true;
             all.Remove(this);
         }
