@@ -25,8 +25,7 @@ public class GirlSelectionScript : MonoBehaviour {
 				Application.LoadLevel ("spa");
 		// Find runs after LoadLevel is requested; the load only finishes at the end of this frame,
 		// so "MenuSound" can still be found here.
-		GameObject destroyedsound=GameObject.Find("MenuSound");
-		Destroy(destroyedsound);
+		Destroy(GameObject.Find("MenuSound"));
 				
 			}
 
@@ -35,8 +34,7 @@ public class GirlSelectionScript : MonoBehaviour {
 		charactersoundscript.o.buttonclick();
 				PlayerPrefs.SetInt ("girlselected",2);
 				Application.LoadLevel ("spa");
-		GameObject destroyedsound=GameObject.Find("MenuSound");
-		Destroy(destroyedsound);
+		Destroy(GameObject.Find("MenuSound"));
 			}
 
 	public void girl3button()
@@ -44,7 +42,6 @@ public class GirlSelectionScript : MonoBehaviour {
 		charactersoundscript.o.buttonclick();
 				PlayerPrefs.SetInt ("girlselected",3);
 				Application.LoadLevel ("spa");
-		GameObject destroyedsound=GameObject.Find("MenuSound");
-		Destroy(destroyedsound);
+		Destroy(GameObject.Find("MenuSound"));
 			}
 }

@@ -66,7 +66,7 @@ public class Paint : MonoBehaviour
 	public void DoPainting ()
 	{
 		// The screen point has z 0, so this suits an orthographic camera.
-		Vector2 pointer = camera.ScreenToWorldPoint(Paint.CanvasToScreen(brush.anchoredPosition));
+		Vector2 pointer = camera.ScreenToWorldPoint(CanvasToScreen(brush.anchoredPosition));
 		if (IsOnCanvas (canvas.bounds, pointer)) {
 			// A new texture and sprite are made on every drag event; the ones an earlier event made
 			// are destroyed.

@@ -40,14 +40,12 @@ public class ScreenShotScript : MonoBehaviour {
 		yield return new WaitForSeconds(1f);
 		frame.SetActive(true);
 		img.gameObject.SetActive (true);
-		int width = Screen.width;
-		int height = Screen.height;
 		// Reads from persistentDataPath, so filename must stay "Level 1.png" to match this path.
-		byte[] bytes= System.IO.File.ReadAllBytes ( Application.persistentDataPath + "/Level 1.png");
+		byte[] bytes= File.ReadAllBytes ( Application.persistentDataPath + "/Level 1.png");
 
-		// LoadImage resizes the texture to the PNG's own size, so width and height here are only
-		// initial values.
-		Texture2D texture = new Texture2D(width,height); 
+		// LoadImage resizes the texture to the PNG's own size, so the screen size here is only the
+		// initial size.
+		Texture2D texture = new Texture2D(Screen.width,Screen.height); 
 		texture.LoadImage(bytes);
 		img.texture = texture;
 		homebutton.SetActive (true);

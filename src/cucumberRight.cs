@@ -49,7 +49,7 @@ public class cucumberRight : MonoBehaviour {
         {
 
             spasoundscript.o.cucumbermusic();
-           rightlemon.GetComponent<UnityEngine.UI.Image>().enabled = true;
+           rightlemon.GetComponent<Image>().enabled = true;
             this.gameObject.SetActive(false);
 
         }

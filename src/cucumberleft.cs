@@ -51,7 +51,7 @@ public class cucumberleft : MonoBehaviour {
 
                 spasoundscript.o.cucumbermusic();
                 // Shows the eye slice image and hides the dragged one so the slice appears placed.
-                leftlemon.GetComponent<UnityEngine.UI.Image>().enabled = true;  
+                leftlemon.GetComponent<Image>().enabled = true;  
                 this.gameObject.SetActive(false);
                
             }
