@@ -5,17 +5,17 @@ using UnityEngine;
 /// </summary>
 public class Log : MonoBehaviour
 {
-    string UI;
+    string logText;
 
     void OnGUI()
     {
         GUI.color = Color.white;
         // The leading blank lines push the text below the Clear Log button.
-        GUILayout.Label("\n\n" + UI);
+        GUILayout.Label("\n\n" + logText);
 
         if (GUI.Button(new Rect(10f, 10f, 100f, 30f), "CLear Log"))
         {
-            UI = string.Empty;
+            logText = string.Empty;
         }
     }
 
@@ -34,6 +34,6 @@ public class Log : MonoBehaviour
     void Application_logMessageReceived(string condition, string stackTrace, LogType type)
     {
         // Each entry holds the message, stack trace and log type.
-        UI += "\n\t" + string.Format("{0}, {1}, {2}", condition, stackTrace, type);
+        logText += "\n\t" + string.Format("{0}, {1}, {2}", condition, stackTrace, type);
     }
 }

@@ -29,12 +29,12 @@ public class ScreenShotScript : MonoBehaviour {
 	{
 		string filename = "Level 1.png";
 		// The capture is written at the end of the frame, not straight away, so the read waits in
-		// wait2.
+		// showscreenshot.
 		Application.CaptureScreenshot (filename);
-		StartCoroutine (wait2 ());
+		StartCoroutine (showscreenshot ());
 	}
 	
-	IEnumerator wait2()
+	IEnumerator showscreenshot()
 	{
 		// A one-second wait stands in for a completion signal; reading earlier may find no file.
 		yield return new WaitForSeconds(1f);
