@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Empty behaviour; the class name differs from its file name.
+/// Has no behaviour; attaching it to an object changes nothing.
 /// </summary>
 public class leftpinkplastic : MonoBehaviour {
 
